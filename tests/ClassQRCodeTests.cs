@@ -1,0 +1,51 @@
+using System;
+using CRUFL_PelriNex;
+using Xunit;
+using ZXing.Common;
+using ZXing.QrCode.Internal;
+
+namespace CRUFL_PelriNex.Tests
+{
+    public class ClassQRCodeTests
+    {
+        [Fact]
+        public void EncodeRowsReadBackAsTheMessage()
+        {
+            String[] rows = new ClassQRCode().Encode("Hello", "M", 0).Split("\r\n", StringSplitOptions.RemoveEmptyEntries);
+            BitMatrix bits = new BitMatrix(rows.Length);
+            for (int y = 0; y < rows.Length; y++)
+            {
+                for (int x = 0; x < rows[y].Length; x++)
+                {
+                    bits[x, y] = rows[y][x] == '1';
+                }
+            }
+            Assert.Equal(21, rows.Length);
+            Assert.Equal("Hello", new Decoder().decode(bits, null).Text);
+        }
+
+        [Fact]
+        public void BlocksJoinBackToTheEncodeResult()
+        {
+            ClassQRCode qrCode = new ClassQRCode();
+            String result = qrCode.Encode(new String('A', 100), "L", 3);
+            Assert.Equal(result.Length / 255 + 1, qrCode.NumBlocks());
+            String joined = "";
+            for (int i = 1; i <= qrCode.NumBlocks(); i++)
+            {
+                joined += qrCode.GetBlocks(i);
+            }
+            Assert.Equal(result, joined);
+            Assert.Equal("", qrCode.GetBlocks(0));
+        }
+
+        [Fact]
+        public void UnknownLevelGivesEmptyResultAndNoBlocks()
+        {
+            ClassQRCode qrCode = new ClassQRCode();
+            qrCode.Encode("Hello", "M", 0);
+            Assert.Equal("", qrCode.Encode("Hello", "X", 0));
+            Assert.Equal(0, qrCode.NumBlocks());
+        }
+    }
+}
