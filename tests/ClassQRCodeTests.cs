@@ -21,7 +21,9 @@ namespace CRUFL_PelriNex.Tests
                 }
             }
             Assert.Equal(21, rows.Length);
-            Assert.Equal("Hello", new Decoder().decode(bits, null).Text);
+            DecoderResult read = new Decoder().decode(bits, null);
+            Assert.Equal("Hello", read.Text);
+            Assert.False(read.Other is QRCodeDecoderMetaData meta && meta.IsMirrored);
         }
 
         [Fact]
