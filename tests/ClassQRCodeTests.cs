@@ -30,8 +30,9 @@ namespace CRUFL_PelriNex.Tests
         public void BlocksJoinBackToTheEncodeResult()
         {
             ClassQRCode qrCode = new ClassQRCode();
-            String result = qrCode.Encode(new String('A', 100), "L", 3);
-            Assert.Equal(result.Length / 255 + 1, qrCode.NumBlocks());
+            String result = qrCode.Encode(new String('A', 900), "L", 3);
+            // 85 rows of 85 modules and "\r\n" are 7,395 characters: exactly 29 blocks.
+            Assert.Equal(29, qrCode.NumBlocks());
             String joined = "";
             for (int i = 1; i <= qrCode.NumBlocks(); i++)
             {

@@ -40,7 +40,7 @@ namespace CRUFL_PelriNex
             {
                 return 0;
             }
-            return m_result.Length / 255 + 1;
+            return (m_result.Length + 254) / 255;
         }
 
         public string GetBlocks(int blockCounter)
